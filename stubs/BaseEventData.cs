@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.EventSystems.BaseEventData: what an event trigger hands its handlers.
+namespace UnityEngine.EventSystems
+{
+	public class BaseEventData
+	{
+	}
+}

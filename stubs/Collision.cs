@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.Collision: the type only.
+namespace UnityEngine
+{
+	public class Collision
+	{
+	}
+}

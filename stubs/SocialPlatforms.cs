@@ -1,0 +1,4 @@
+// Stand-in for the namespace UnityEngine.SocialPlatforms: named by a using only.
+namespace UnityEngine.SocialPlatforms
+{
+}
