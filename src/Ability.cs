@@ -105,9 +105,9 @@ public class Ability: MonoBehaviour
     {
         
         // With this on, deactivating disables the object, which stops Update on this ability.
-        if ( disableAbilityItself)
+        if ( disableAbilityItself && gameObject.activeSelf != active)
             gameObject.SetActive(active);
-        if (active)
+        else if (active)
             OnActivate();
         else
             OnDeactivate();

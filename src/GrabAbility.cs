@@ -74,9 +74,9 @@ public class GrabAbility: ActiveAbility
 			if (playerAbility) {
 				buttonImage.sprite = grabSprite;
 
-				if ( makeChildAbility != null && childs.Count > 0 ) {
+				if ( makeChildAbility != null && childs.Exists ( child => child != null && child.active ) ) {
 					// Feeding moves the food far below the world instead of destroying it; the
-					// raycast below then drops it from there.
+					// raycast below then misses and leaves it there.
 					foodInMouth.transform.position = Vector3.down * 9999;
 					makeChildAbility.Fed ();
 				}
@@ -97,10 +97,9 @@ public class GrabAbility: ActiveAbility
 			float size = foodInMouth.GetComponent<Collider>().bounds.size.x;
 
 			// A sphere the width of the food is cast straight down to place it on the ground; on a
-			// miss hit.point stays at zero.
-			Physics.SphereCast(foodInMouth.transform.position,size, Vector3.down, out hit);
-
-			foodInMouth.transform.position = hit.point;
+			// miss the food stays where it is.
+			if (Physics.SphereCast(foodInMouth.transform.position,size, Vector3.down, out hit))
+				foodInMouth.transform.position = hit.point;
 
 
 
@@ -133,8 +132,10 @@ public class GrabAbility: ActiveAbility
 					hasActiveChilds = true;
 				}
 			}
-			if ( makeChildAbility != null && hasActiveChilds) buttonImage.sprite = feedSprite;
-			else buttonImage.sprite = releaseSprite;
+			if ( playerAbility ) {
+				if ( makeChildAbility != null && hasActiveChilds) buttonImage.sprite = feedSprite;
+				else buttonImage.sprite = releaseSprite;
+			}
 		}
 	}
 
@@ -157,7 +158,7 @@ public class GrabAbility: ActiveAbility
 			Animal ally = item.GetComponent<Animal> ();
 			if ( ally != null ) {
 				ChildAbility child = ally.GetAbility<ChildAbility> ();
-				if ( child != null && child.gameObject.activeSelf && childs != null ) {
+				if ( child != null && child.gameObject.activeSelf && childs != null && !childs.Contains ( child ) ) {
 					childs.Add ( child );
 				}
 			}

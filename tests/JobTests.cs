@@ -90,10 +90,28 @@ public class JobTests
 		Assert.Equal(new Vector3(0, 0, 0.5f), food.transform.position);
 		Assert.True(attack.active);
 
-		Scenes.Trigger("OnTriggerEnter", Object.FindObjectOfType<ChildAbility>().animal.gameObject);
+		ChildAbility child = Object.FindObjectOfType<ChildAbility>();
+		Scenes.Trigger("OnTriggerEnter", child.animal.gameObject);
 		Scenes.Click(grab);
 		Scenes.Frames(6);
 		Assert.Equal("feed", grab.buttonImage.sprite.name);
+		Scenes.Click(grab);
+		Assert.Equal(1, player.GetAbility<MakeChildAbility>().fedCount);
+		Assert.Equal(-9999f, food.transform.position.y);
+
+		// The re-scan after the food leaves finds the child once more; it leaves once.
+		Scenes.Trigger("OnTriggerExit", food);
+		Scenes.Trigger("OnTriggerExit", child.animal.gameObject);
+		Scenes.Trigger("OnTriggerEnter", food);
+		Scenes.Frames(6);
+		Scenes.Click(grab);
+		Scenes.Frames(1);
+		Assert.Equal("release", grab.buttonImage.sprite.name);
+
+		// An inactive child is not fed.
+		Scenes.Trigger("OnTriggerEnter", child.animal.gameObject);
+		child.AddDeactivator(player);
+		Scenes.Frames(6);
 		Scenes.Click(grab);
 		Assert.Equal(1, player.GetAbility<MakeChildAbility>().fedCount);
 	}
