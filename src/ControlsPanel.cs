@@ -56,7 +56,7 @@ public class ControlsPanel : MonoBehaviour
     {
         // Scaled by screen height so the result does not depend on resolution, e.g. a 100-pixel
         // drag on a 1000-pixel screen with multiplier 5 gives 0.5.
-        currentVector = multiplier * (deltaVector2) / (float)Screen.height;
+        currentVector = multiplier * deltaVector2 / Screen.height;
         // Reset each frame, so currentVector reflects only this frame's drag.
         deltaVector2 = Vector2.zero;
     }

@@ -86,7 +86,7 @@ public class GrabAbility: ActiveAbility
 			foodInMouth.SetTrigger ( false );
 
 			foodInMouth.transform.parent = null;
-			foodInMouth.transform.localScale = Vector3.Scale (foodInMouth.transform.localScale, new Vector3 (1f / mouth.transform.localScale.x, 1f / mouth.localScale.y, 1f / mouth.transform.localScale.z));
+			foodInMouth.transform.localScale = Vector3.Scale (foodInMouth.transform.localScale, new Vector3 (1f / mouth.localScale.x, 1f / mouth.localScale.y, 1f / mouth.localScale.z));
 
 			// The food was never added as a deactivator; the grab's own key is removed in Update
 			// once the mouth is empty.
