@@ -1,5 +1,5 @@
 // The start: loads the menu, then the game, plays the player's input through the engine stand-in
-// and prints what each job of the scripts produced.
+// and prints the results.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -15,26 +15,26 @@ public static class Program
 		Screen.height = 1000;
 		Scenes.Menu ();
 		Scenes.Frames (1);
-		Print ("2 menu, abilities active", string.Join (" ", Player.Instance.abilities.Select (a => a.active)));
-		Print ("8 menu counters", Counters ());
-		Print ("9 daily reward shows", Object.FindObjectOfType<DailyReward> ().todayImage.sprite.name);
+		Print ("menu, abilities active", string.Join (" ", Player.Instance.abilities.Select (a => a.active)));
+		Print ("menu counters", Counters ());
+		Print ("daily reward shows", Object.FindObjectOfType<DailyReward> ().todayImage.sprite.name);
 		Object.FindObjectOfType<FlurryKostyl> ().GetComponent<Button> ().onClick.Invoke ();
-		Print ("10 analytics events", string.Join (", ", LANRIDORFlurry.Instance.events));
+		Print ("analytics events", string.Join (", ", LANRIDORFlurry.Instance.events));
 
 		Scenes.Game ();
 		Player player = Player.Instance;
 		CrossPlatformInputManager.SetAxis ("Horizontal", 1f);
 		CrossPlatformInputManager.SetAxis ("Vertical", 0.5f);
 		Scenes.Frames (10);
-		Print ("2 joystick (1, 0.5) for 1 s, player at", player.transform.position);
+		Print ("joystick (1, 0.5) for 1 s, player at", player.transform.position);
 		Endurance endurance = player.GetAbility<Endurance> ();
 		Scenes.Click (player.GetAbility<JumpAbility> ());
-		Print ("3 jump, velocity", player.GetComponent<Rigidbody> ().velocity + ", endurance " + endurance.Value);
+		Print ("jump, velocity", player.GetComponent<Rigidbody> ().velocity + ", endurance " + endurance.Value);
 		HowlAbility howl = player.GetAbility<HowlAbility> ();
 		Scenes.Click (howl);
 		Scenes.Frames (10);
-		Print ("4 howl, cooldown multiplier", howl.buttonCoolDown.CD_multiplier + ", endurance " + endurance.Value + ", 1 s later still at " + player.transform.position);
-		Print ("3-4 animator triggers", string.Join (", ", player.animator.triggers));
+		Print ("howl, cooldown multiplier", howl.buttonCoolDown.CD_multiplier + ", endurance " + endurance.Value + ", 1 s later still at " + player.transform.position);
+		Print ("animator triggers", string.Join (", ", player.animator.triggers));
 		CrossPlatformInputManager.SetAxis ("Horizontal", 0f);
 		CrossPlatformInputManager.SetAxis ("Vertical", 0f);
 
@@ -43,33 +43,33 @@ public static class Program
 		GameObject food = Object.FindObjectOfType<Food> ().gameObject;
 		Scenes.Trigger ("OnTriggerEnter", food);
 		Scenes.Click (grab);
-		Print ("5 grab, button", grab.buttonImage.sprite.name + "; 1 attack active " + attack.active + ", its object active " + attack.gameObject.activeSelf);
+		Print ("grab, button", grab.buttonImage.sprite.name + "; attack active " + attack.active + ", its object active " + attack.gameObject.activeSelf);
 		Scenes.Frames (6);
 		Scenes.Click (grab);
 		Scenes.Frames (6);
-		Print ("5 drop, food at", food.transform.position + ", attack active " + attack.active);
+		Print ("drop, food at", food.transform.position + ", attack active " + attack.active);
 		Scenes.Trigger ("OnTriggerEnter", Object.FindObjectOfType<ChildAbility> ().animal.gameObject);
 		Scenes.Click (grab);
 		Scenes.Frames (6);
-		Print ("5 carrying by a child, button", grab.buttonImage.sprite.name);
+		Print ("carrying by a child, button", grab.buttonImage.sprite.name);
 		Scenes.Click (grab);
-		Print ("5 feed, times fed", player.GetAbility<MakeChildAbility> ().fedCount);
+		Print ("feed, times fed", player.GetAbility<MakeChildAbility> ().fedCount);
 
-		Print ("6 stats at level 1", Scenes.Level<FatigueAbility> (1).currentFatigue + ", " + Scenes.Level<FlightDistanceAbility> (1).currentDistance
+		Print ("stats at level 1", Scenes.Level<FatigueAbility> (1).currentFatigue + ", " + Scenes.Level<FlightDistanceAbility> (1).currentDistance
 			+ ", " + Scenes.Level<FlightSpeedAbility> (1).currentSpeed + ", " + Scenes.Level<FlightVectorAbility> (1).currentVector);
 
 		ControlsPanel panel = ControlsPanel.Instance;
 		panel.PointerDown (new PointerEventData { position = new Vector2 (500, 500) });
 		panel.Drag (new PointerEventData { position = new Vector2 (500, 400) });
 		Scenes.Frames (1);
-		Print ("7 100 px drag down on 1000 px", panel.currentVector);
+		Print ("100 px drag down on 1000 px", panel.currentVector);
 		panel.PointerExit (null);
-		Print ("8 game counters", Counters ());
+		Print ("game counters", Counters ());
 	}
 
-	private static void Print (string job, object result)
+	private static void Print (string what, object result)
 	{
-		System.Console.WriteLine (job + ": " + result);
+		System.Console.WriteLine (what + ": " + result);
 	}
 
 	private static string Counters ()

@@ -1,4 +1,4 @@
-// The rules and error paths that the jobs rest on.
+// The rules and error paths that the features rest on.
 using System;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,4 +1,4 @@
-// One test a job of the scripts, each through the scenes and the input that the example plays.
+// One test a feature of the scripts, each through the scenes and the input that the example plays.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,7 +11,7 @@ using Object = UnityEngine.Object;
 // The engine stand-in is static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class FeatureTests
 {
 	[Fact]
 	public void AbilityIsActiveExactlyWhileItHasNoDeactivators()
